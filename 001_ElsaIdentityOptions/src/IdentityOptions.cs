@@ -1,5 +1,3 @@
-using Elsa.Identity.Models;
-
 namespace Elsa.Identity.Options
 {
     /// <summary>

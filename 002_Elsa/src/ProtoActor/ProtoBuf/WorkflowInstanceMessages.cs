@@ -1,6 +1,7 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using Google.Protobuf;
+using Google.Protobuf.Collections;
 using Google.Protobuf.Reflection;
 
 namespace Elsa.ProtoActor.ProtoBuf;
@@ -527,6 +528,1029 @@ public sealed class ProtoCreateWorkflowInstanceResponse : IMessage<ProtoCreateWo
         while (input.ReadTag() != 0)
         {
             _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+        }
+    }
+}
+
+/// <summary>
+/// Request to run an existing workflow instance.
+/// </summary>
+[DebuggerDisplay("{ToString(),nq}")]
+public sealed class ProtoRunWorkflowInstanceRequest : IMessage<ProtoRunWorkflowInstanceRequest>, IMessage, System.IEquatable<ProtoRunWorkflowInstanceRequest>, IDeepCloneable<ProtoRunWorkflowInstanceRequest>, IBufferMessage
+{
+    private static readonly MessageParser<ProtoRunWorkflowInstanceRequest> _parser = new(() => new ProtoRunWorkflowInstanceRequest());
+    private static readonly string BookmarkIdDefaultValue = "";
+    private static readonly string TriggerActivityIdDefaultValue = "";
+
+    public const int BookmarkIdFieldNumber = 1;
+    public const int ActivityHandleFieldNumber = 2;
+    public const int InputFieldNumber = 3;
+    public const int PropertiesFieldNumber = 4;
+    public const int TriggerActivityIdFieldNumber = 5;
+
+    private UnknownFieldSet _unknownFields;
+    private string bookmarkId_;
+    private ProtoActivityHandle activityHandle_;
+    private ProtoInput input_;
+    private ProtoProperties properties_;
+    private string triggerActivityId_;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ProtoRunWorkflowInstanceRequest> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => WorkflowInstanceMessagesReflection.Descriptor.MessageTypes[2];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoRunWorkflowInstanceRequest()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoRunWorkflowInstanceRequest(ProtoRunWorkflowInstanceRequest other) : this()
+    {
+        bookmarkId_ = other.bookmarkId_;
+        activityHandle_ = other.activityHandle_?.Clone();
+        input_ = other.input_?.Clone();
+        properties_ = other.properties_?.Clone();
+        triggerActivityId_ = other.triggerActivityId_;
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoRunWorkflowInstanceRequest Clone() => new(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string BookmarkId
+    {
+        get => bookmarkId_ ?? BookmarkIdDefaultValue;
+        set => bookmarkId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool HasBookmarkId => bookmarkId_ != null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void ClearBookmarkId() => bookmarkId_ = null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoActivityHandle ActivityHandle
+    {
+        get => activityHandle_;
+        set => activityHandle_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoInput Input
+    {
+        get => input_;
+        set => input_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoProperties Properties
+    {
+        get => properties_;
+        set => properties_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string TriggerActivityId
+    {
+        get => triggerActivityId_ ?? TriggerActivityIdDefaultValue;
+        set => triggerActivityId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool HasTriggerActivityId => triggerActivityId_ != null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void ClearTriggerActivityId() => triggerActivityId_ = null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ProtoRunWorkflowInstanceRequest);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ProtoRunWorkflowInstanceRequest other)
+    {
+        if (other is null)
+            return false;
+        if (ReferenceEquals(other, this))
+            return true;
+        if (BookmarkId != other.BookmarkId)
+            return false;
+        if (!Equals(ActivityHandle, other.ActivityHandle))
+            return false;
+        if (!Equals(Input, other.Input))
+            return false;
+        if (!Equals(Properties, other.Properties))
+            return false;
+        if (TriggerActivityId != other.TriggerActivityId)
+            return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        var hash = 1;
+        if (HasBookmarkId) hash ^= BookmarkId.GetHashCode();
+        if (activityHandle_ != null) hash ^= ActivityHandle.GetHashCode();
+        if (input_ != null) hash ^= Input.GetHashCode();
+        if (properties_ != null) hash ^= Properties.GetHashCode();
+        if (HasTriggerActivityId) hash ^= TriggerActivityId.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (HasBookmarkId)
+        {
+            output.WriteRawTag(10);
+            output.WriteString(BookmarkId);
+        }
+        if (activityHandle_ != null)
+        {
+            output.WriteRawTag(18);
+            output.WriteMessage(ActivityHandle);
+        }
+        if (input_ != null)
+        {
+            output.WriteRawTag(26);
+            output.WriteMessage(Input);
+        }
+        if (properties_ != null)
+        {
+            output.WriteRawTag(34);
+            output.WriteMessage(Properties);
+        }
+        if (HasTriggerActivityId)
+        {
+            output.WriteRawTag(42);
+            output.WriteString(TriggerActivityId);
+        }
+        _unknownFields?.WriteTo(ref output);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        var size = 0;
+        if (HasBookmarkId) size += 1 + CodedOutputStream.ComputeStringSize(BookmarkId);
+        if (activityHandle_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(ActivityHandle);
+        if (input_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(Input);
+        if (properties_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(Properties);
+        if (HasTriggerActivityId) size += 1 + CodedOutputStream.ComputeStringSize(TriggerActivityId);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ProtoRunWorkflowInstanceRequest other)
+    {
+        if (other == null)
+            return;
+        if (other.HasBookmarkId)
+            BookmarkId = other.BookmarkId;
+        if (other.activityHandle_ != null)
+        {
+            if (activityHandle_ == null)
+                ActivityHandle = new ProtoActivityHandle();
+            ActivityHandle.MergeFrom(other.ActivityHandle);
+        }
+        if (other.input_ != null)
+        {
+            if (input_ == null)
+                Input = new ProtoInput();
+            Input.MergeFrom(other.Input);
+        }
+        if (other.properties_ != null)
+        {
+            if (properties_ == null)
+                Properties = new ProtoProperties();
+            Properties.MergeFrom(other.Properties);
+        }
+        if (other.HasTriggerActivityId)
+            TriggerActivityId = other.TriggerActivityId;
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    BookmarkId = input.ReadString();
+                    break;
+                case 18:
+                    if (activityHandle_ == null)
+                        ActivityHandle = new ProtoActivityHandle();
+                    input.ReadMessage(ActivityHandle);
+                    break;
+                case 26:
+                    if (input_ == null)
+                        Input = new ProtoInput();
+                    input.ReadMessage(Input);
+                    break;
+                case 34:
+                    if (properties_ == null)
+                        Properties = new ProtoProperties();
+                    input.ReadMessage(Properties);
+                    break;
+                case 42:
+                    TriggerActivityId = input.ReadString();
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// Result of running a workflow instance.
+/// </summary>
+[DebuggerDisplay("{ToString(),nq}")]
+public sealed class ProtoRunWorkflowInstanceResponse : IMessage<ProtoRunWorkflowInstanceResponse>, IMessage, System.IEquatable<ProtoRunWorkflowInstanceResponse>, IDeepCloneable<ProtoRunWorkflowInstanceResponse>, IBufferMessage
+{
+    private static readonly MessageParser<ProtoRunWorkflowInstanceResponse> _parser = new(() => new ProtoRunWorkflowInstanceResponse());
+
+    public const int StatusFieldNumber = 1;
+    public const int SubStatusFieldNumber = 2;
+    public const int IncidentsFieldNumber = 3;
+    private static readonly FieldCodec<ProtoActivityIncident> _repeated_incidents_codec = FieldCodec.ForMessage(26, ProtoActivityIncident.Parser);
+
+    private UnknownFieldSet _unknownFields;
+    private ProtoWorkflowStatus status_ = ProtoWorkflowStatus.WorkflowStatusRunning;
+    private ProtoWorkflowSubStatus subStatus_ = ProtoWorkflowSubStatus.WorkflowSubStatusPending;
+    private readonly RepeatedField<ProtoActivityIncident> incidents_ = new();
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ProtoRunWorkflowInstanceResponse> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => WorkflowInstanceMessagesReflection.Descriptor.MessageTypes[3];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoRunWorkflowInstanceResponse()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoRunWorkflowInstanceResponse(ProtoRunWorkflowInstanceResponse other) : this()
+    {
+        status_ = other.status_;
+        subStatus_ = other.subStatus_;
+        incidents_ = other.incidents_.Clone();
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoRunWorkflowInstanceResponse Clone() => new(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoWorkflowStatus Status
+    {
+        get => status_;
+        set => status_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoWorkflowSubStatus SubStatus
+    {
+        get => subStatus_;
+        set => subStatus_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public RepeatedField<ProtoActivityIncident> Incidents => incidents_;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ProtoRunWorkflowInstanceResponse);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ProtoRunWorkflowInstanceResponse other)
+    {
+        if (other is null)
+            return false;
+        if (ReferenceEquals(other, this))
+            return true;
+        if (Status != other.Status)
+            return false;
+        if (SubStatus != other.SubStatus)
+            return false;
+        if (!incidents_.Equals(other.incidents_))
+            return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        var hash = 1;
+        if (Status != ProtoWorkflowStatus.WorkflowStatusRunning) hash ^= Status.GetHashCode();
+        if (SubStatus != ProtoWorkflowSubStatus.WorkflowSubStatusPending) hash ^= SubStatus.GetHashCode();
+        hash ^= incidents_.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (Status != ProtoWorkflowStatus.WorkflowStatusRunning)
+        {
+            output.WriteRawTag(8);
+            output.WriteEnum((int) Status);
+        }
+        if (SubStatus != ProtoWorkflowSubStatus.WorkflowSubStatusPending)
+        {
+            output.WriteRawTag(16);
+            output.WriteEnum((int) SubStatus);
+        }
+        incidents_.WriteTo(ref output, _repeated_incidents_codec);
+        _unknownFields?.WriteTo(ref output);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        var size = 0;
+        if (Status != ProtoWorkflowStatus.WorkflowStatusRunning) size += 1 + CodedOutputStream.ComputeEnumSize((int) Status);
+        if (SubStatus != ProtoWorkflowSubStatus.WorkflowSubStatusPending) size += 1 + CodedOutputStream.ComputeEnumSize((int) SubStatus);
+        size += incidents_.CalculateSize(_repeated_incidents_codec);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ProtoRunWorkflowInstanceResponse other)
+    {
+        if (other == null)
+            return;
+        if (other.Status != ProtoWorkflowStatus.WorkflowStatusRunning)
+            Status = other.Status;
+        if (other.SubStatus != ProtoWorkflowSubStatus.WorkflowSubStatusPending)
+            SubStatus = other.SubStatus;
+        incidents_.Add(other.incidents_);
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 8:
+                    Status = (ProtoWorkflowStatus) input.ReadEnum();
+                    break;
+                case 16:
+                    SubStatus = (ProtoWorkflowSubStatus) input.ReadEnum();
+                    break;
+                case 26:
+                    incidents_.AddEntriesFrom(ref input, _repeated_incidents_codec);
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// Request to create a new workflow instance and run it at once.
+/// </summary>
+[DebuggerDisplay("{ToString(),nq}")]
+public sealed class ProtoCreateAndRunWorkflowInstanceRequest : IMessage<ProtoCreateAndRunWorkflowInstanceRequest>, IMessage, System.IEquatable<ProtoCreateAndRunWorkflowInstanceRequest>, IDeepCloneable<ProtoCreateAndRunWorkflowInstanceRequest>, IBufferMessage
+{
+    private static readonly MessageParser<ProtoCreateAndRunWorkflowInstanceRequest> _parser = new(() => new ProtoCreateAndRunWorkflowInstanceRequest());
+    private static readonly string CorrelationIdDefaultValue = "";
+    private static readonly string ParentIdDefaultValue = "";
+    private static readonly string TriggerActivityIdDefaultValue = "";
+
+    public const int WorkflowDefinitionHandleFieldNumber = 1;
+    public const int WorkflowInstanceIdFieldNumber = 2;
+    public const int CorrelationIdFieldNumber = 3;
+    public const int ParentIdFieldNumber = 4;
+    public const int InputFieldNumber = 5;
+    public const int PropertiesFieldNumber = 6;
+    public const int ActivityHandleFieldNumber = 7;
+    public const int TriggerActivityIdFieldNumber = 8;
+
+    private UnknownFieldSet _unknownFields;
+    private ProtoWorkflowDefinitionHandle workflowDefinitionHandle_;
+    private string workflowInstanceId_ = "";
+    private string correlationId_;
+    private string parentId_;
+    private ProtoInput input_;
+    private ProtoProperties properties_;
+    private ProtoActivityHandle activityHandle_;
+    private string triggerActivityId_;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ProtoCreateAndRunWorkflowInstanceRequest> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => WorkflowInstanceMessagesReflection.Descriptor.MessageTypes[4];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoCreateAndRunWorkflowInstanceRequest()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoCreateAndRunWorkflowInstanceRequest(ProtoCreateAndRunWorkflowInstanceRequest other) : this()
+    {
+        workflowDefinitionHandle_ = other.workflowDefinitionHandle_?.Clone();
+        workflowInstanceId_ = other.workflowInstanceId_;
+        correlationId_ = other.correlationId_;
+        parentId_ = other.parentId_;
+        input_ = other.input_?.Clone();
+        properties_ = other.properties_?.Clone();
+        activityHandle_ = other.activityHandle_?.Clone();
+        triggerActivityId_ = other.triggerActivityId_;
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoCreateAndRunWorkflowInstanceRequest Clone() => new(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoWorkflowDefinitionHandle WorkflowDefinitionHandle
+    {
+        get => workflowDefinitionHandle_;
+        set => workflowDefinitionHandle_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string WorkflowInstanceId
+    {
+        get => workflowInstanceId_;
+        set => workflowInstanceId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string CorrelationId
+    {
+        get => correlationId_ ?? CorrelationIdDefaultValue;
+        set => correlationId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool HasCorrelationId => correlationId_ != null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void ClearCorrelationId() => correlationId_ = null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string ParentId
+    {
+        get => parentId_ ?? ParentIdDefaultValue;
+        set => parentId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool HasParentId => parentId_ != null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void ClearParentId() => parentId_ = null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoInput Input
+    {
+        get => input_;
+        set => input_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoProperties Properties
+    {
+        get => properties_;
+        set => properties_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoActivityHandle ActivityHandle
+    {
+        get => activityHandle_;
+        set => activityHandle_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string TriggerActivityId
+    {
+        get => triggerActivityId_ ?? TriggerActivityIdDefaultValue;
+        set => triggerActivityId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool HasTriggerActivityId => triggerActivityId_ != null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void ClearTriggerActivityId() => triggerActivityId_ = null;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ProtoCreateAndRunWorkflowInstanceRequest);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ProtoCreateAndRunWorkflowInstanceRequest other)
+    {
+        if (other is null)
+            return false;
+        if (ReferenceEquals(other, this))
+            return true;
+        if (!Equals(WorkflowDefinitionHandle, other.WorkflowDefinitionHandle))
+            return false;
+        if (WorkflowInstanceId != other.WorkflowInstanceId)
+            return false;
+        if (CorrelationId != other.CorrelationId)
+            return false;
+        if (ParentId != other.ParentId)
+            return false;
+        if (!Equals(Input, other.Input))
+            return false;
+        if (!Equals(Properties, other.Properties))
+            return false;
+        if (!Equals(ActivityHandle, other.ActivityHandle))
+            return false;
+        if (TriggerActivityId != other.TriggerActivityId)
+            return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        var hash = 1;
+        if (workflowDefinitionHandle_ != null) hash ^= WorkflowDefinitionHandle.GetHashCode();
+        if (WorkflowInstanceId.Length != 0) hash ^= WorkflowInstanceId.GetHashCode();
+        if (HasCorrelationId) hash ^= CorrelationId.GetHashCode();
+        if (HasParentId) hash ^= ParentId.GetHashCode();
+        if (input_ != null) hash ^= Input.GetHashCode();
+        if (properties_ != null) hash ^= Properties.GetHashCode();
+        if (activityHandle_ != null) hash ^= ActivityHandle.GetHashCode();
+        if (HasTriggerActivityId) hash ^= TriggerActivityId.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (workflowDefinitionHandle_ != null)
+        {
+            output.WriteRawTag(10);
+            output.WriteMessage(WorkflowDefinitionHandle);
+        }
+        if (WorkflowInstanceId.Length != 0)
+        {
+            output.WriteRawTag(18);
+            output.WriteString(WorkflowInstanceId);
+        }
+        if (HasCorrelationId)
+        {
+            output.WriteRawTag(26);
+            output.WriteString(CorrelationId);
+        }
+        if (HasParentId)
+        {
+            output.WriteRawTag(34);
+            output.WriteString(ParentId);
+        }
+        if (input_ != null)
+        {
+            output.WriteRawTag(42);
+            output.WriteMessage(Input);
+        }
+        if (properties_ != null)
+        {
+            output.WriteRawTag(50);
+            output.WriteMessage(Properties);
+        }
+        if (activityHandle_ != null)
+        {
+            output.WriteRawTag(58);
+            output.WriteMessage(ActivityHandle);
+        }
+        if (HasTriggerActivityId)
+        {
+            output.WriteRawTag(66);
+            output.WriteString(TriggerActivityId);
+        }
+        _unknownFields?.WriteTo(ref output);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        var size = 0;
+        if (workflowDefinitionHandle_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(WorkflowDefinitionHandle);
+        if (WorkflowInstanceId.Length != 0) size += 1 + CodedOutputStream.ComputeStringSize(WorkflowInstanceId);
+        if (HasCorrelationId) size += 1 + CodedOutputStream.ComputeStringSize(CorrelationId);
+        if (HasParentId) size += 1 + CodedOutputStream.ComputeStringSize(ParentId);
+        if (input_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(Input);
+        if (properties_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(Properties);
+        if (activityHandle_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(ActivityHandle);
+        if (HasTriggerActivityId) size += 1 + CodedOutputStream.ComputeStringSize(TriggerActivityId);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ProtoCreateAndRunWorkflowInstanceRequest other)
+    {
+        if (other == null)
+            return;
+        if (other.workflowDefinitionHandle_ != null)
+        {
+            if (workflowDefinitionHandle_ == null)
+                WorkflowDefinitionHandle = new ProtoWorkflowDefinitionHandle();
+            WorkflowDefinitionHandle.MergeFrom(other.WorkflowDefinitionHandle);
+        }
+        if (other.WorkflowInstanceId.Length != 0)
+            WorkflowInstanceId = other.WorkflowInstanceId;
+        if (other.HasCorrelationId)
+            CorrelationId = other.CorrelationId;
+        if (other.HasParentId)
+            ParentId = other.ParentId;
+        if (other.input_ != null)
+        {
+            if (input_ == null)
+                Input = new ProtoInput();
+            Input.MergeFrom(other.Input);
+        }
+        if (other.properties_ != null)
+        {
+            if (properties_ == null)
+                Properties = new ProtoProperties();
+            Properties.MergeFrom(other.Properties);
+        }
+        if (other.activityHandle_ != null)
+        {
+            if (activityHandle_ == null)
+                ActivityHandle = new ProtoActivityHandle();
+            ActivityHandle.MergeFrom(other.ActivityHandle);
+        }
+        if (other.HasTriggerActivityId)
+            TriggerActivityId = other.TriggerActivityId;
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    if (workflowDefinitionHandle_ == null)
+                        WorkflowDefinitionHandle = new ProtoWorkflowDefinitionHandle();
+                    input.ReadMessage(WorkflowDefinitionHandle);
+                    break;
+                case 18:
+                    WorkflowInstanceId = input.ReadString();
+                    break;
+                case 26:
+                    CorrelationId = input.ReadString();
+                    break;
+                case 34:
+                    ParentId = input.ReadString();
+                    break;
+                case 42:
+                    if (input_ == null)
+                        Input = new ProtoInput();
+                    input.ReadMessage(Input);
+                    break;
+                case 50:
+                    if (properties_ == null)
+                        Properties = new ProtoProperties();
+                    input.ReadMessage(Properties);
+                    break;
+                case 58:
+                    if (activityHandle_ == null)
+                        ActivityHandle = new ProtoActivityHandle();
+                    input.ReadMessage(ActivityHandle);
+                    break;
+                case 66:
+                    TriggerActivityId = input.ReadString();
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// Response carrying the serialized state of a workflow instance.
+/// </summary>
+[DebuggerDisplay("{ToString(),nq}")]
+public sealed class ProtoExportWorkflowStateResponse : IMessage<ProtoExportWorkflowStateResponse>, IMessage, System.IEquatable<ProtoExportWorkflowStateResponse>, IDeepCloneable<ProtoExportWorkflowStateResponse>, IBufferMessage
+{
+    private static readonly MessageParser<ProtoExportWorkflowStateResponse> _parser = new(() => new ProtoExportWorkflowStateResponse());
+
+    public const int SerializedWorkflowStateFieldNumber = 1;
+
+    private UnknownFieldSet _unknownFields;
+    private ProtoJson serializedWorkflowState_;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ProtoExportWorkflowStateResponse> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => WorkflowInstanceMessagesReflection.Descriptor.MessageTypes[5];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoExportWorkflowStateResponse()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoExportWorkflowStateResponse(ProtoExportWorkflowStateResponse other) : this()
+    {
+        serializedWorkflowState_ = other.serializedWorkflowState_?.Clone();
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoExportWorkflowStateResponse Clone() => new(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoJson SerializedWorkflowState
+    {
+        get => serializedWorkflowState_;
+        set => serializedWorkflowState_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ProtoExportWorkflowStateResponse);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ProtoExportWorkflowStateResponse other)
+    {
+        if (other is null)
+            return false;
+        if (ReferenceEquals(other, this))
+            return true;
+        if (!Equals(SerializedWorkflowState, other.SerializedWorkflowState))
+            return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        var hash = 1;
+        if (serializedWorkflowState_ != null) hash ^= SerializedWorkflowState.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (serializedWorkflowState_ != null)
+        {
+            output.WriteRawTag(10);
+            output.WriteMessage(SerializedWorkflowState);
+        }
+        _unknownFields?.WriteTo(ref output);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        var size = 0;
+        if (serializedWorkflowState_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(SerializedWorkflowState);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ProtoExportWorkflowStateResponse other)
+    {
+        if (other == null)
+            return;
+        if (other.serializedWorkflowState_ != null)
+        {
+            if (serializedWorkflowState_ == null)
+                SerializedWorkflowState = new ProtoJson();
+            SerializedWorkflowState.MergeFrom(other.SerializedWorkflowState);
+        }
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    if (serializedWorkflowState_ == null)
+                        SerializedWorkflowState = new ProtoJson();
+                    input.ReadMessage(SerializedWorkflowState);
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// Request to replace the state of a workflow instance with a serialized one.
+/// </summary>
+[DebuggerDisplay("{ToString(),nq}")]
+public sealed class ProtoImportWorkflowStateRequest : IMessage<ProtoImportWorkflowStateRequest>, IMessage, System.IEquatable<ProtoImportWorkflowStateRequest>, IDeepCloneable<ProtoImportWorkflowStateRequest>, IBufferMessage
+{
+    private static readonly MessageParser<ProtoImportWorkflowStateRequest> _parser = new(() => new ProtoImportWorkflowStateRequest());
+
+    public const int SerializedWorkflowStateFieldNumber = 1;
+
+    private UnknownFieldSet _unknownFields;
+    private ProtoJson serializedWorkflowState_;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ProtoImportWorkflowStateRequest> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => WorkflowInstanceMessagesReflection.Descriptor.MessageTypes[6];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoImportWorkflowStateRequest()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoImportWorkflowStateRequest(ProtoImportWorkflowStateRequest other) : this()
+    {
+        serializedWorkflowState_ = other.serializedWorkflowState_?.Clone();
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoImportWorkflowStateRequest Clone() => new(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ProtoJson SerializedWorkflowState
+    {
+        get => serializedWorkflowState_;
+        set => serializedWorkflowState_ = value;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ProtoImportWorkflowStateRequest);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ProtoImportWorkflowStateRequest other)
+    {
+        if (other is null)
+            return false;
+        if (ReferenceEquals(other, this))
+            return true;
+        if (!Equals(SerializedWorkflowState, other.SerializedWorkflowState))
+            return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        var hash = 1;
+        if (serializedWorkflowState_ != null) hash ^= SerializedWorkflowState.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (serializedWorkflowState_ != null)
+        {
+            output.WriteRawTag(10);
+            output.WriteMessage(SerializedWorkflowState);
+        }
+        _unknownFields?.WriteTo(ref output);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        var size = 0;
+        if (serializedWorkflowState_ != null) size += 1 + CodedOutputStream.ComputeMessageSize(SerializedWorkflowState);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ProtoImportWorkflowStateRequest other)
+    {
+        if (other == null)
+            return;
+        if (other.serializedWorkflowState_ != null)
+        {
+            if (serializedWorkflowState_ == null)
+                SerializedWorkflowState = new ProtoJson();
+            SerializedWorkflowState.MergeFrom(other.SerializedWorkflowState);
+        }
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    if (serializedWorkflowState_ == null)
+                        SerializedWorkflowState = new ProtoJson();
+                    input.ReadMessage(SerializedWorkflowState);
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
         }
     }
 }
