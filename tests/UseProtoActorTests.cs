@@ -3,6 +3,7 @@ using Elsa.Features;
 using Elsa.ProtoActor.Features;
 using Elsa.Workflows.Runtime.Features;
 using Microsoft.Extensions.DependencyInjection;
+using Proto;
 using Xunit;
 
 namespace Elsa.ProtoActor.Tests;
@@ -18,5 +19,17 @@ public class UseProtoActorTests
 
         Assert.Same(runtime, runtime.UseProtoActor(feature => configured = feature));
         Assert.Same(module.Configure<ProtoActorFeature>(), configured);
+    }
+
+    [Fact]
+    public void WithoutADelegateStillSwitchesTheFeatureOn()
+    {
+        var services = new ServiceCollection();
+        var module = new Module(services);
+
+        module.Configure<WorkflowRuntimeFeature>().UseProtoActor();
+        module.Apply();
+
+        Assert.Contains(services, service => service.ServiceType == typeof(ActorSystem));
     }
 }

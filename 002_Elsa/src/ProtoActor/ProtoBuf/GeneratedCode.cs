@@ -402,3 +402,77 @@ public class WorkflowInstanceClient
         };
     }
 }
+
+/// <summary>
+/// Receiving side of WorkflowInstanceClient: creates the inner WorkflowInstanceBase when started and
+/// dispatches each GrainRequestMessage on its method index, in the order the client documents.
+/// </summary>
+public class WorkflowInstanceActor : IActor
+{
+    private readonly Func<IContext, ClusterIdentity, WorkflowInstanceBase> _innerFactory;
+    private WorkflowInstanceBase? _inner;
+    private IContext? _context;
+
+    public WorkflowInstanceActor(Func<IContext, ClusterIdentity, WorkflowInstanceBase> innerFactory)
+    {
+        _innerFactory = innerFactory;
+    }
+
+    public async Task ReceiveAsync(IContext context)
+    {
+        switch (context.Message)
+        {
+            case Started:
+                _context = context;
+                _inner = _innerFactory(context, context.ClusterIdentity()!);
+                await _inner.OnStarted();
+                break;
+            case Stopping:
+                await _inner!.OnStopping();
+                break;
+            case Stopped:
+                await _inner!.OnStopped();
+                break;
+            case GrainRequestMessage(var methodIndex, var r):
+                // A request whose message is not of the type its index expects falls through to the
+                // error reply, as does an index out of range.
+                switch (methodIndex, r)
+                {
+                    case (0, ProtoCreateWorkflowInstanceRequest request):
+                        await _inner!.Create(request, Respond, OnError);
+                        break;
+                    case (1, ProtoRunWorkflowInstanceRequest request):
+                        await _inner!.Run(request, Respond, OnError);
+                        break;
+                    case (2, ProtoCreateAndRunWorkflowInstanceRequest request):
+                        await _inner!.CreateAndRun(request, Respond, OnError);
+                        break;
+                    case (3, _):
+                        await _inner!.Stop(Respond, OnError);
+                        break;
+                    case (4, _):
+                        await _inner!.Cancel(Respond, OnError);
+                        break;
+                    case (5, _):
+                        await _inner!.ExportState(Respond, OnError);
+                        break;
+                    case (6, ProtoImportWorkflowStateRequest request):
+                        await _inner!.ImportState(request, Respond, OnError);
+                        break;
+                    default:
+                        OnError($"Invalid request {r?.GetType().Name} for method index {methodIndex}");
+                        break;
+                }
+                break;
+            default:
+                await _inner!.OnReceive();
+                break;
+        }
+    }
+
+    private void Respond<T>(T response) where T : IMessage => _context!.Respond(new GrainResponseMessage(response));
+
+    private void Respond() => _context!.Respond(new GrainResponseMessage(Nothing.Instance));
+
+    private void OnError(string error) => _context!.Respond(new GrainErrorResponse { Err = error });
+}

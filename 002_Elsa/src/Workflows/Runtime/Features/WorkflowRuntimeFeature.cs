@@ -1,4 +1,5 @@
 using Elsa.Features;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Elsa.Workflows.Runtime.Features;
 
@@ -10,4 +11,9 @@ public class WorkflowRuntimeFeature : FeatureBase
     public WorkflowRuntimeFeature(Module module) : base(module)
     {
     }
+
+    /// <summary>
+    /// Registers the runner that the host adds its workflows to.
+    /// </summary>
+    public override void Apply() => Module.Services.AddSingleton<WorkflowRunner>();
 }
